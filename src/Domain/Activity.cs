@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace Domain
+{
+    public class Activity
+    {
+        public Guid Id { get; set; }
+        public ICollection<ActivityAttendee> Attendees { get; set; }
+    }
+}

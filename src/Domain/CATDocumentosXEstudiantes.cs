@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CATDocumentosXEstudiantes
+    {
+        public Guid Id { get; set; }
+    }
+}

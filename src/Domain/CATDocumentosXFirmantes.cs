@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CATDocumentosXFirmantes
+    {
+        public Guid Id { get; set; }
+    }
+}

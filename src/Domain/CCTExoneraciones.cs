@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CCTExoneraciones
+    {
+        public Guid Idcontrol { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CCTRecibo
+    {
+        public Guid Id_Recibo { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CCTTiposDeCuenta
+    {
+        public Guid Id { get; set; }
+    }
+}

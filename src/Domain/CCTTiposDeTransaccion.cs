@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class CCTTiposDeTransaccion
+    {
+        public Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class RPTPermsRoles
+    {
+        public Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain
+{
+    public class ReportEnrollment
+    {
+        public string DPI { get; set; }
+    }
+}

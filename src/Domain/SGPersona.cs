@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class SGPersona
+    {
+        public string AppUserId { get; set; }
+        public string DPI { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Domain
+{
+    public class SGTDepartamento
+    {
+        public Guid Id { get; set; }
+    }
+}
