@@ -44,7 +44,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J2_UserRoleAndTheUsersRoleAreReadBack()
+        public void UserRoleAndTheUsersRoleAreReadBack()
         {
             var user = new AppUser { UserName = "ana" };
             var role = new IdentityRole("Admin");
@@ -56,7 +56,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J3_UserAttendsActivityAndBothSidesReadItBack()
+        public void UserAttendsActivityAndBothSidesReadItBack()
         {
             var user = new AppUser { UserName = "luis" };
             var activity = new Activity();
@@ -71,7 +71,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J4_PersonaWithTheDpiOfAnotherIsRejected()
+        public void PersonaWithTheDpiOfAnotherIsRejected()
         {
             Save(new SGPersona { AppUserId = "u1", DPI = "1234567890101" });
 
@@ -79,7 +79,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J5_CuentasKeepTheirCompositeKeys()
+        public void CuentasKeepTheirCompositeKeys()
         {
             Guid cliente = Guid.NewGuid(), cuenta = Guid.NewGuid();
             SaveAndFind(new CCTCuenta { IdCliente = cliente, Cuenta = cuenta }, new CCTCuenta { IdCliente = Guid.NewGuid(), Cuenta = cuenta },
@@ -96,7 +96,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J6_CoursesAndPreInscription()
+        public void CoursesAndPreInscription()
         {
             var edicion = Guid.NewGuid();
             var fecha = new DateTime(2021, 10, 7);
@@ -112,7 +112,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J7_OneBlobLinksToTwoRecordsButNotTwiceToOne()
+        public void OneBlobLinksToTwoRecordsButNotTwiceToOne()
         {
             var blob = new FileStorageBlob { Id = Guid.NewGuid() };
             var curso = Guid.NewGuid();
@@ -124,7 +124,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J8_ReportsReadTheViewAndKeepOneGradePerCourse()
+        public void ReportsReadTheViewAndKeepOneGradePerCourse()
         {
             using (var context = db.NewContext())
             {
@@ -145,7 +145,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J9_OtherSetsUnderTheContextsTableNames()
+        public void OtherSetsUnderTheContextsTableNames()
         {
             SaveAndFind(new CATDocumentos(), new CATDocumentosFirmantes(), new CATDocumentosXEstudiantes(),
                 new CATDocumentosXFirmantes(), new CCTVoucher(), new RPTPerms(), new RPTPermsRoles(), new RPTPermissions(),

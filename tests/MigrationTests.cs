@@ -23,7 +23,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J10_UpCreatesEveryTableThatDownDrops()
+        public void UpCreatesEveryTableThatDownDrops()
         {
             using var context = db.NewContext();
             context.Database.Migrate();
@@ -37,7 +37,7 @@ namespace Persistence.Tests
         }
 
         [Fact]
-        public void J11_MigratingBackToZeroDropsThemAll()
+        public void MigratingBackToZeroDropsThemAll()
         {
             using var context = db.NewContext();
             context.Database.Migrate();
